@@ -38,6 +38,8 @@ namespace CymeRix.Classes.Operations
         private DeltaTimeEngine(TimeSpan timelength, string timerLabel, bool autoStopOnZero, bool carryOverNext)
         {
             timerItem = TimerItem.CreateTimer(timerLabel, timelength, autoStopOnZero, carryOverNext);
+            this.autoStopOnZero = autoStopOnZero;
+            this.carryOverNext = carryOverNext;
 
             // A zero length makes a count-up timer. timeRemaining stays at its default of zero, so
             // counting starts from nothing.
@@ -267,11 +269,11 @@ namespace CymeRix.Classes.Operations
         internal TimeSpan FrozenValue => frozenTimeValue;
 
         /// <summary>
-        /// Hours use TotalHours, so lengths over a day show, for example, 26H rather than 2H.
-        /// Convert.ToInt32 rounds the fraction, so 1h40m can show as 2H.
+        /// Hours are the whole TotalHours, so lengths over a day show, for example, 26H rather than
+        /// 2H, and 1h40m shows as 1H 40M.
         /// </summary>
         internal string TimerString => string.Format("{0}H {1}M {2}S",
-                                                    Convert.ToInt32(timerItem.TimeSpanValue.TotalHours),
+                                                    (int)timerItem.TimeSpanValue.TotalHours,
                                                     timerItem.TimeSpanValue.Minutes,
                                                     timerItem.TimeSpanValue.Seconds);
 
