@@ -80,7 +80,13 @@ namespace CymeRix.UserInterface.Components
 
         private void cmb_Profiles_SelectedIndexChanged(object sender, EventArgs e)
         {
-            string name = cmb_Profiles.SelectedItem.ToString();
+            // Clearing the box's text clears the selection too, and that loads nothing.
+            string name = cmb_Profiles.SelectedItem as string;
+            if (name == null)
+            {
+                return;
+            }
+
             var (settings, timerItems, readable) = LocalDB.ReadProfile(name);
 
             // ReadProfile also reports a missing file as unreadable, and that one gets defaults.
