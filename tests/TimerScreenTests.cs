@@ -125,6 +125,7 @@ namespace CymeRix.Tests
             ComboBox profiles = find<ComboBox>("cmb_Profiles");
             Label status = find<Label>("lbl_Status");
             addTimer("Intro", "00:05:00");
+            timerList.SelectedIndex = 0;
             find<CheckBox>("chk_Hours").Checked = false;
 
             File.WriteAllText(LocalDB.TimerList("Broken"), "not a profile");
@@ -140,6 +141,7 @@ namespace CymeRix.Tests
             profiles.Items.Add("Missing");
             profiles.SelectedItem = "Missing";
             Assert.Empty(timerList.Items);
+            Assert.False(startButton.Enabled);
             Assert.True(find<CheckBox>("chk_Hours").Checked);
             Assert.Equal("", status.Text);
         }

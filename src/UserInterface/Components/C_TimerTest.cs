@@ -104,6 +104,8 @@ namespace CymeRix.UserInterface.Components
             {
                 addTimer(DeltaTimeEngine.CreateTimer(item.TimeSpanValue, item.TimerLabel, item.StopOnZero, item.CarryOver));
             }
+            // Clearing the list does not always raise the selection change, so no timer stays current.
+            lst_Timers_SelectedIndexChanged(this, EventArgs.Empty);
             lbl_Status.Text = "";
         }
 
