@@ -21,14 +21,15 @@ namespace CymeRix.Classes.ObjectWrapper
         }
 
         /// <summary>
-        /// Splits on '|', so a label containing '|' shifts every field and the parse fails or goes
-        /// wrong. The length is stored as ticks.
+        /// Splits on '|' and reads the three numbers from the end, so a label may itself contain
+        /// '|'. The length is stored as ticks.
         /// </summary>
         internal static TimerItem FromDatabase(string dbLine)
         {
             string[] subElements = dbLine.Split('|');
+            int last = subElements.Length - 1;
 
-            return new TimerItem(subElements[0], new TimeSpan(Convert.ToInt64(subElements[1])), Convert.ToInt32(subElements[2]), Convert.ToInt32(subElements[3]));
+            return new TimerItem(string.Join("|", subElements, 0, last - 2), new TimeSpan(Convert.ToInt64(subElements[last - 2])), Convert.ToInt32(subElements[last - 1]), Convert.ToInt32(subElements[last]));
         }
 
         private string label;

@@ -13,6 +13,7 @@ namespace CymeRix.Classes.Operations
     internal class DeltaTimeEngine
     {
         private DateTime lastTimeRecord = DateTime.MinValue;
+        private readonly object timeLock = new object();
         /// <summary>
         /// TimeSpan.MinValue is the "not frozen" sentinel that IsFrozen checks. A real frozen
         /// reading must therefore never equal MinValue.
@@ -185,7 +186,10 @@ namespace CymeRix.Classes.Operations
             Unfreeze();
             // Restores the configured length. For an ascending timer that length is zero, so it
             // counts up from zero again.
-            timeRemaining = timerItem.TimeSpanValue;
+            lock (timeLock)
+            {
+                timeRemaining = timerItem.TimeSpanValue;
+            }
 
             RemainingTimeUpdated?.Invoke(this, timeRemaining);
         }
@@ -196,20 +200,24 @@ namespace CymeRix.Classes.Operations
 
         /// <summary>
         /// Shared by the loop thread and the UI-facing calls. It advances by the wall-clock gap
-        /// since lastTimeRecord and then moves the baseline, so each interval is counted once.
+        /// since lastTimeRecord and then moves the baseline, both under timeLock, so each interval
+        /// is counted once.
         /// </summary>
         private TimeSpan updateRemainingTime(DateTime newTime)
         {
-            if (timerMode == TimerMode.ASCENDING)
+            lock (timeLock)
             {
-                timeRemaining += (newTime - lastTimeRecord);
-            }
-            else
-            {
-                timeRemaining -= (newTime - lastTimeRecord);
-            }
+                if (timerMode == TimerMode.ASCENDING)
+                {
+                    timeRemaining += (newTime - lastTimeRecord);
+                }
+                else
+                {
+                    timeRemaining -= (newTime - lastTimeRecord);
+                }
 
-            lastTimeRecord = newTime;
+                lastTimeRecord = newTime;
+            }
 
             if (!IsFrozen)
             {

@@ -21,7 +21,14 @@ namespace CymeRix.UserInterface.Forms
 
         internal void updateFontSize(int val)
         {
+            Font oldFont = this.Font;
             this.Font = new Font(this.Font.FontFamily, Convert.ToSingle(val), this.Font.Style, GraphicsUnit.Point);
+            // The setter keeps the old font when the new one equals it, so only a replaced font is
+            // disposed.
+            if (this.Font != oldFont)
+            {
+                oldFont.Dispose();
+            }
         }
 
         internal void updateColor(Color val)
@@ -45,6 +52,7 @@ namespace CymeRix.UserInterface.Forms
             // The region clips the window to the glyph outlines, so only the digits show, filled
             // with BackColor.
             this.Region = new Region(path);
+            path.Dispose();
         }
 
         private void FloatingTimer_SizeChanged(object sender, EventArgs e)
