@@ -22,13 +22,11 @@ namespace CymeRix.UserInterface.Forms
         internal void updateFontSize(int val)
         {
             Font oldFont = this.Font;
-            this.Font = new Font(this.Font.FontFamily, Convert.ToSingle(val), this.Font.Style, GraphicsUnit.Point);
-            // The setter keeps the old font when the new one equals it, so only a replaced font is
-            // disposed.
-            if (this.Font != oldFont)
-            {
-                oldFont.Dispose();
-            }
+            Font newFont = new Font(this.Font.FontFamily, Convert.ToSingle(val), this.Font.Style, GraphicsUnit.Point);
+            this.Font = newFont;
+            // The setter keeps the old font when the new one equals it, so the font that the form
+            // did not take is disposed.
+            (this.Font == newFont ? oldFont : newFont).Dispose();
         }
 
         internal void updateColor(Color val)
