@@ -25,7 +25,7 @@ namespace CymeRix
             Screen scrn = Screen.FromControl(this);
 
             // The window is 80% of the working area, e.g. 1920x1040 gives 1536x832.
-            this.Size = new Size(Convert.ToInt32(Convert.ToDouble(scrn.WorkingArea.Width) * 0.8), Convert.ToInt32(Convert.ToDouble(scrn.WorkingArea.Height) * 0.8));
+            this.Size = new Size(Convert.ToInt32(scrn.WorkingArea.Width * 0.8), Convert.ToInt32(scrn.WorkingArea.Height * 0.8));
             this.CenterToScreen();
 
             test = new C_TimerTest();

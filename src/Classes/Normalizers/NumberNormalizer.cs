@@ -21,7 +21,7 @@ namespace CymeRix.Classes.Normalizers
                 return numberValue[6].ToString();
             }
 
-            return numberValue.ToString();
+            return numberValue;
         }
     }
 }

@@ -139,13 +139,13 @@ namespace CymeRix.UserInterface.Elements
         private void TimeField_KeyDown(object sender, KeyEventArgs e)
         {
             // Numpad and top-row digits take the same path.
-            if (((int)e.KeyCode) >= ((int)Keys.NumPad0) && ((int)e.KeyCode) <= ((int)Keys.NumPad9))
+            if (e.KeyCode >= Keys.NumPad0 && e.KeyCode <= Keys.NumPad9)
             {
                 updateTimeFields((TextBox)sender, NumberNormalizer.KeyToNumber(e.KeyCode));
                 e.SuppressKeyPress = true;
                 return;
             }
-            if (((int)e.KeyCode) >= ((int)Keys.D0) && ((int)e.KeyCode) <= ((int)Keys.D9))
+            if (e.KeyCode >= Keys.D0 && e.KeyCode <= Keys.D9)
             {
                 updateTimeFields((TextBox)sender, NumberNormalizer.KeyToNumber(e.KeyCode));
                 e.SuppressKeyPress = true;

@@ -22,7 +22,7 @@ namespace CymeRix.UserInterface.Forms
         internal void updateFontSize(int val)
         {
             Font oldFont = this.Font;
-            Font newFont = new Font(this.Font.FontFamily, Convert.ToSingle(val), this.Font.Style, GraphicsUnit.Point);
+            Font newFont = new Font(this.Font.FontFamily, val, this.Font.Style, GraphicsUnit.Point);
             this.Font = newFont;
             // The setter keeps the old font when the new one equals it, so the font that the form
             // did not take is disposed.
