@@ -17,9 +17,7 @@ namespace CymeRix.Classes.Database
         /// </summary>
         private static bool EnsureFolderExistence(string path)
         {
-            bool existsBefore = Directory.Exists(path);
-
-            if (!existsBefore)
+            if (!Directory.Exists(path))
             {
                 Directory.CreateDirectory(path);
 
@@ -33,13 +31,10 @@ namespace CymeRix.Classes.Database
 
         private static bool EnsureFileExistence(string path)
         {
-            bool existsBefore = File.Exists(path);
-
-            if (!existsBefore)
+            if (!File.Exists(path))
             {
                 // The stream is closed at once so the file is not left locked for later writes.
-                var writer = File.Create(path);
-                writer.Close();
+                File.Create(path).Close();
 
                 return true;
             }

@@ -119,8 +119,7 @@ namespace CymeRix.Classes.Operations
         {
             if (IsRunning)
             {
-                DateTime newTimeRecord = DateTime.Now;
-                updateRemainingTime(newTimeRecord);
+                updateRemainingTime(DateTime.Now);
             }
             // This fires even when the timer is stopped, so callers always receive the current
             // value.
@@ -134,8 +133,7 @@ namespace CymeRix.Classes.Operations
             IsRunning = false;
 
             //Record Last Time
-            DateTime newTimeRecord = DateTime.Now;
-            updateRemainingTime(newTimeRecord);
+            updateRemainingTime(DateTime.Now);
 
             TimerPaused?.Invoke(this, timeRemaining);
         }
@@ -145,8 +143,7 @@ namespace CymeRix.Classes.Operations
             IsRunning = false;
 
             //Record Last Time
-            DateTime newTimeRecord = DateTime.Now;
-            updateRemainingTime(newTimeRecord);
+            updateRemainingTime(DateTime.Now);
 
             // Same as Pause but raises TimerStopped, so listeners can treat it as a stop.
             TimerStopped?.Invoke(this, timeRemaining);
@@ -156,10 +153,9 @@ namespace CymeRix.Classes.Operations
         {
             if (IsRunning)
             {
-                DateTime newTimeRecord = DateTime.Now;
                 // While frozen, updateRemainingTime keeps counting but suppresses its own events.
                 // Only this explicit RemainingTimeUpdated reaches listeners.
-                frozenTimeValue = updateRemainingTime(newTimeRecord);
+                frozenTimeValue = updateRemainingTime(DateTime.Now);
             }
 
             RemainingTimeUpdated?.Invoke(this, timeRemaining);
@@ -169,8 +165,7 @@ namespace CymeRix.Classes.Operations
         {
             if (IsRunning)
             {
-                DateTime newTimeRecord = DateTime.Now;
-                frozenTimeValue = updateRemainingTime(newTimeRecord);
+                frozenTimeValue = updateRemainingTime(DateTime.Now);
             }
 
             RemainingTimeUpdated?.Invoke(this, timeRemaining);
@@ -241,9 +236,7 @@ namespace CymeRix.Classes.Operations
         {
             while (IsRunning)
             {
-                DateTime newTime = DateTime.Now;
-
-                updateRemainingTime(newTime);
+                updateRemainingTime(DateTime.Now);
 
                 // Sleeps 10 to 50 ms between ticks. Accuracy comes from wall-clock differences, so
                 // the length of the sleep does not affect the value.
