@@ -117,7 +117,7 @@ namespace CymeRix.Tests
         [Fact]
         public void ProfileRoundTripsAndAnEmptyFileIsReadableButABrokenOneIsNot()
         {
-            ControlItem settings = ControlItem.CreateCopy(1, TimerElements.HOURS | TimerElements.MILLISECONDS, 1, 0, 40,
+            ControlItem settings = ControlItem.Create(1, TimerElements.HOURS | TimerElements.MILLISECONDS, 1, 0, 40,
                 Color.FromArgb(10, 20, 30));
             LocalDB.SaveProfile("Round", settings, new[] { TimerItem.CreateTimer("Talk", new TimeSpan(1, 40, 0), true, false) });
 

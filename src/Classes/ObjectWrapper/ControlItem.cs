@@ -30,7 +30,7 @@ namespace CymeRix.Classes.ObjectWrapper
             this.textColor = textColor;
         }
 
-        internal static ControlItem CreateCopy(int hideItem, TimerElements viewMode, int recordOnStop, int startNextOnStop, int fontSize, Color textColor)
+        internal static ControlItem Create(int hideItem, TimerElements viewMode, int recordOnStop, int startNextOnStop, int fontSize, Color textColor)
         {
             return new ControlItem(hideItem, viewMode, recordOnStop, startNextOnStop, fontSize, textColor);
         }

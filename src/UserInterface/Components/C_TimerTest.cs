@@ -20,7 +20,7 @@ namespace CymeRix.UserInterface.Components
         internal event Action<int> UpdateFontSize;
         internal event Action<Color> UpdateTimerTextColor;
 
-        private static readonly ControlItem defaultSettings = ControlItem.CreateCopy(0,
+        private static readonly ControlItem defaultSettings = ControlItem.Create(0,
             TimerElements.HOURS | TimerElements.MINUTES | TimerElements.SECONDS, 0, 0, 72, Color.Black);
 
         private ControlItem controlItem = defaultSettings;
@@ -153,7 +153,7 @@ namespace CymeRix.UserInterface.Components
                 | (chk_Seconds.Checked ? TimerElements.SECONDS : TimerElements.NONE)
                 | (chk_Milliseconds.Checked ? TimerElements.MILLISECONDS : TimerElements.NONE);
 
-            controlItem = ControlItem.CreateCopy(chk_Hide.Checked ? 1 : 0, viewMode,
+            controlItem = ControlItem.Create(chk_Hide.Checked ? 1 : 0, viewMode,
                 chk_RecordOnStop.Checked ? 1 : 0, chk_StartNextOnStop.Checked ? 1 : 0,
                 Convert.ToInt32(num_FontSize.Value), cd_TextColor.Color);
 

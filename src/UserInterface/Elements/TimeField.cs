@@ -108,7 +108,7 @@ namespace CymeRix.UserInterface.Elements
                 int startPos = textbox.SelectionStart;
 
                 char[] charArray = textbox.Text.ToCharArray();
-                int shiftVar = 0;
+                int caretShift = 0;
                 
                 if (key == Keys.Back)
                 {
@@ -117,7 +117,7 @@ namespace CymeRix.UserInterface.Elements
                         startPos--;
                     }
                     charArray[startPos - 1] = '0';
-                    shiftVar = 1;
+                    caretShift = 1;
                 }
                 else if (key == Keys.Delete)
                 {
@@ -126,11 +126,11 @@ namespace CymeRix.UserInterface.Elements
                         startPos++;
                     }
                     charArray[startPos] = '0';
-                    shiftVar = 0;
+                    caretShift = 0;
                 }
 
                 textbox.Text = String.Join("", charArray);
-                textbox.SelectionStart = startPos - shiftVar;
+                textbox.SelectionStart = startPos - caretShift;
             }
             catch
             { }
